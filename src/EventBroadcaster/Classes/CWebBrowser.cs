@@ -8,6 +8,7 @@ using System.Management;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
+using Keys = OpenQA.Selenium.Keys;
 
 namespace EventBroadcaster.Classes
 {
