@@ -139,7 +139,12 @@ namespace Tests
 
         public static void Xdotool(string arguments)
         {
-            Process process = Process.Start(new ProcessStartInfo("xdotool", arguments) { UseShellExecute = false });
+            Run("xdotool", arguments);
+        }
+
+        public static void Run(string program, string arguments)
+        {
+            Process process = Process.Start(new ProcessStartInfo(program, arguments) { UseShellExecute = false });
             process.WaitForExit(30000);
         }
 

@@ -25,7 +25,7 @@ namespace EventBroadcaster
         {
             _instance = this;
             Text = new CWhiteLabels().GetProjectName();
-            ClientSize = new System.Drawing.Size(1060, 670);
+            ClientSize = new System.Drawing.Size(1240, 760);
             Tabs.Dock = DockStyle.Fill;
             AddTab("Accounts", new A_Linkedin());
             AddTab("Connections", new UC_Linkedin());

@@ -18,7 +18,7 @@ namespace GalteRia.Control
     public class UC_Profile : UserControl
     {
         // Linkedin File
-        public static string FILEPATH = "data/linkedin.csv";
+        public static string FILEPATH = "data/profile.csv";
         public static string ACCOUNTPATH = "data/account.csv";
         public static string MESSAGEPATH = "data/message.csv";
         public static string QUESTIONPATH = "data/question.csv";
@@ -488,9 +488,9 @@ namespace GalteRia.Control
         {
             try
             {
-                if (e.ColumnIndex == 5)
+                if (e.ColumnIndex == 9)
                 {
-                    string value = dgv_linkedin.Rows[e.RowIndex].Cells[5].Value.ToString();
+                    string value = dgv_linkedin.Rows[e.RowIndex].Cells[9].Value.ToString();
                     Uri uri;
                     if (Uri.TryCreate(value, UriKind.Absolute, out uri) && (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps))
                     {
@@ -502,7 +502,7 @@ namespace GalteRia.Control
         }
         private void dgv_linkedin_CellMouseEnter(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == 5)
+            if (e.ColumnIndex == 9)
             {
                 dgv_linkedin.Cursor = Cursors.Hand;
             }
