@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 
 using EventBroadcaster.Controls;
@@ -24,6 +25,12 @@ namespace Tests
 
         static void Run(Ui ui, bool standard, string limit)
         {
+            Control start = Start(ui, standard, limit);
+            Assert.True(ui.Until(() => start.Visible, 300));
+        }
+
+        static Control Start(Ui ui, bool standard, string limit)
+        {
             ui.Tab("Connections");
             ui.Do(() => UC_Linkedin.Instance.LinkedinAccount.SelectedItem = "ann@example.com");
             ui.Do(() => Ui.Field<CheckBox>(UC_Linkedin.Instance, "cb_standrad").Checked = standard);
@@ -31,7 +38,7 @@ namespace Tests
             Control start = Ui.Field<Control>(UC_Linkedin.Instance, "btn_Start");
             ui.Click(UC_Linkedin.Instance, "btn_Start");
             Assert.True(ui.Until(() => !start.Visible, 5));
-            Assert.True(ui.Until(() => start.Visible, 300));
+            return start;
         }
 
         [Fact]
@@ -60,6 +67,22 @@ namespace Tests
                 string ben = "Ben,Ray,ben@old.com,,Old,Bonn,,,https://www.linkedin.com/in/ben-ray/,ann@example.com";
                 Assert.Equal(new[] { ann, ben }, Rows(ui));
                 Assert.Equal(new[] { Header, ann, ben }, File.ReadAllLines("data/linkedin.csv"));
+            }
+        }
+    
+        [Fact]
+        public void Stop_EndsAStandardSearchBeforeTheNextConnection()
+        {
+            using (Ui ui = new Ui("data/account.csv", Accounts, "data/linkedin.csv", Header + "\n"))
+            using (new Site(10, Ann, Ben, Cara))
+            {
+                Control start = Start(ui, true, "100");
+                Assert.True(ui.Until(() => Grid.RowCount == 1, 120));
+                ui.Click(UC_Linkedin.Instance, "btn_Stop");
+                Assert.True(ui.Until(() => start.Visible, 10));
+                Thread.Sleep(25000);
+                Assert.Equal(1, ui.Do(() => Grid.RowCount));
+                Assert.Equal(2, File.ReadAllLines("data/linkedin.csv").Length);
             }
         }
     }

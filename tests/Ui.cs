@@ -100,7 +100,7 @@ namespace Tests
         /// <summary>
         /// Waits until the condition, read on the window's thread, holds.
         /// </summary>
-        public bool Until(Func<bool> condition, int seconds = 30)
+        public bool Until(Func<bool> condition, double seconds = 30)
         {
             for (int i = 0; i < seconds * 10; i++)
             {
@@ -127,7 +127,7 @@ namespace Tests
         /// Waits for a message box showing the text and answers it with Enter, as a user does;
         /// false when none shows it.
         /// </summary>
-        public bool AnswerMessageBox(string text, int seconds = 30)
+        public bool AnswerMessageBox(string text, double seconds = 30)
         {
             Form box = null;
             Until(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm"

@@ -471,7 +471,7 @@ namespace GalteRia.Control
                     if (Convert.ToBoolean(dgv_linkedin.Rows[i].Cells[0].Value) == true)
                     {
                         string title = dgv_linkedin.Rows[i].Cells[4].Value.ToString();
-                        string url = dgv_linkedin.Rows[i].Cells[5].Value.ToString();
+                        string url = dgv_linkedin.Rows[i].Cells[9].Value.ToString();
 
                         message.Navigate().GoToUrl(url);
                         Thread.Sleep(500);
