@@ -125,7 +125,7 @@ namespace Tests
                 ui.Click(UC_Linkedin.Instance, "btn_Delete");
                 Assert.True(ui.Until(() => Grid.RowCount == 1));
                 Assert.Equal(new[] { "Max Moe" }, Names(ui));
-                Assert.Equal(new[] { Header }.Concat(Saved.Split('\n').Skip(2).Take(2)), File.ReadAllLines("data/linkedin.csv"));
+                Assert.Equal(string.Join("\n", new[] { Header }.Concat(Saved.Split('\n').Skip(2))), File.ReadAllText("data/linkedin.csv").Replace("\r\n", "\n"));
             }
         }
     }

@@ -60,7 +60,7 @@ namespace Tests
                 ui.Click(UC_Profile.Instance, "btn_Delete");
                 Assert.True(ui.Until(() => Grid.RowCount == 1));
                 Assert.Equal("1 Bo Kim", ui.Do(() => Grid.Rows[0].Cells[1].Value + " " + Grid.Rows[0].Cells[4].Value));
-                Assert.Equal(new[] { Header, Rows[2] }, File.ReadAllLines("data/profile.csv"));
+                Assert.Equal(Header + "\n" + Rows[2] + "\n", File.ReadAllText("data/profile.csv").Replace("\r\n", "\n"));
             }
         }
 

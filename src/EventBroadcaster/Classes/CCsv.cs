@@ -63,19 +63,7 @@ namespace EventBroadcaster.Classes
         /// </summary>
         public void AppendCsv<T>(T item, string path)
         {
-            CreateFolder(path);
-            bool header = !File.Exists(path) || new FileInfo(path).Length == 0;
-            using (StreamWriter writer = new StreamWriter(path, true))
-            using (CsvWriter csv = new CsvWriter(writer, CultureInfo.InvariantCulture))
-            {
-                if (header)
-                {
-                    csv.WriteHeader<T>();
-                    csv.NextRecord();
-                }
-                csv.WriteRecord(item);
-                csv.NextRecord();
-            }
+            WriteCsv(new List<T> { item }, path, true);
         }
 
         /// <summary>
@@ -83,18 +71,27 @@ namespace EventBroadcaster.Classes
         /// </summary>
         public void SaveCsv<T>(List<T> list, string path)
         {
-            CreateFolder(path);
-            using (StreamWriter writer = new StreamWriter(path, false))
-            using (CsvWriter csv = new CsvWriter(writer, CultureInfo.InvariantCulture))
-            {
-                csv.WriteRecords(list);
-            }
+            WriteCsv(list, path, false);
         }
 
-        private void CreateFolder(string path)
+        private void WriteCsv<T>(List<T> list, string path, bool append)
         {
-            string folder = Path.GetDirectoryName(Path.GetFullPath(path));
-            Directory.CreateDirectory(folder);
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(path)));
+            bool header = !append || !File.Exists(path) || new FileInfo(path).Length == 0;
+            using (StreamWriter writer = new StreamWriter(path, append))
+            using (CsvWriter csv = new CsvWriter(writer, CultureInfo.InvariantCulture))
+            {
+                if (header)
+                {
+                    csv.WriteHeader<T>();
+                    csv.NextRecord();
+                }
+                foreach (T item in list)
+                {
+                    csv.WriteRecord(item);
+                    csv.NextRecord();
+                }
+            }
         }
     }
 }
