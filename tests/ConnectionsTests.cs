@@ -60,19 +60,27 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// Opens a CSV file of these rows through the Open button and its file dialog.
+        /// </summary>
+        static void Import(Ui ui, string rows)
+        {
+            string import = Path.Combine(ui.Folder, "import.csv");
+            File.WriteAllText(import, Header + "\n" + rows);
+            ui.Click(UC_Linkedin.Instance, "btn_Open");
+            ui.AnswerFileDialog("Open csv File", import);
+        }
+
         [Fact]
         public void J5_OpenAddsNewRowsForThePickedAccountAndSkipsNamesAlreadyShown()
         {
             using (Ui ui = Open(Saved))
             {
                 Pick(ui, "ann@example.com", 2);
-                string import = Path.Combine(ui.Folder, "import.csv");
-                File.WriteAllText(import, Header + "\nJo,Roe,other@x.com,,,,,,,someone\nLi,Wu,li@x.com,555 123 4567,Dev,Rome,Beta,Lead,https://www.linkedin.com/in/li-wu/,someone\n");
-                ui.Click(UC_Linkedin.Instance, "btn_Open");
-                ui.AnswerFileDialog("Open csv File", import);
+                Import(ui, "Jo,Roe,other@x.com,,,,,,,someone\nLi,Wu,li@x.com,555 123 4567,Dev,Rome,Beta,Lead,https://www.linkedin.com/in/li-wu/,someone\n");
                 Assert.True(ui.Until(() => Grid.RowCount == 3));
                 Assert.Equal(new[] { "Jo Roe", "Max Moe", "Li Wu" }, Names(ui));
-                Assert.EndsWith("Li,Wu,li@x.com,555 123 4567,Dev,Rome,Beta,Lead,https://www.linkedin.com/in/li-wu/,ann@example.com", File.ReadAllText("data/linkedin.csv").Trim());
+                Assert.Equal(Saved + "Li,Wu,li@x.com,555 123 4567,Dev,Rome,Beta,Lead,https://www.linkedin.com/in/li-wu/,ann@example.com\n", File.ReadAllText("data/linkedin.csv").Replace("\r\n", "\n"));
             }
         }
 
@@ -82,16 +90,13 @@ namespace Tests
             using (Ui ui = Open(Header + "\n"))
             {
                 Pick(ui, "bob@example.com", 0);
-                string import = Path.Combine(ui.Folder, "import.csv");
-                File.WriteAllText(import, Header + "\n,Nameless,n@x.com,,,,,,,\nLi,Wu,,,,,,,,\n");
-                ui.Click(UC_Linkedin.Instance, "btn_Open");
-                ui.AnswerFileDialog("Open csv File", import);
+                Import(ui, ",Nameless,n@x.com,,,,,,,\nLi,Wu,,,,,,,,\n");
                 Assert.True(ui.Until(() => Grid.RowCount == 1));
                 Assert.Equal(new[] { "Li Wu" }, Names(ui));
                 Assert.Equal(new[] { Header, "Li,Wu,,,,,,,,bob@example.com" }, File.ReadAllLines("data/linkedin.csv"));
             }
         }
-    
+
         static void Tick(Ui ui, params int[] rows)
         {
             ui.Do(() => { foreach (int i in rows) Grid.Rows[i].Cells[0].Value = true; });
