@@ -71,12 +71,13 @@ namespace Tests
         }
     
         [Fact]
-        public void Stop_EndsAStandardSearchBeforeTheNextConnection()
+        public void Stop_EndsAStandardSearchBeforeTheNextConnectionAndTheTitleShowsItsProgress()
         {
             using (Ui ui = new Ui("data/account.csv", Accounts, "data/linkedin.csv", Header + "\n"))
             using (new Site(10, Ann, Ben, Cara))
             {
                 Control start = Start(ui, true, "100");
+                Assert.True(ui.Until(() => ui.Form.Text.StartsWith("Connections Extractor - "), 10));
                 Assert.True(ui.Until(() => Grid.RowCount == 1, 120));
                 ui.Click(UC_Linkedin.Instance, "btn_Stop");
                 Assert.True(ui.Until(() => start.Visible, 10));
