@@ -23,26 +23,46 @@ namespace Tests
         }
 
         [Fact]
-        public void J2_AnAccountTypedIntoTheGridIsSavedAndFillsBothAccountBoxes()
+        public void J2_AccountsTypedIntoTheGridOrRemovedWithTheDeleteKeyAreSavedAndFillBothAccountBoxes()
         {
+            string[] kept = { "Username,Password", "ann@example.com,secret", "cy@example.com,pass3" };
             using (Ui ui = new Ui())
             {
                 DataGridView grid = A_Linkedin.Instance._Account;
+                string[][] accounts = { new[] { "ann@example.com", "secret" }, new[] { "bob@example.com", "pass2" }, new[] { "cy@example.com", "pass3" } };
                 ui.Do(() =>
                 {
                     grid.Focus();
-                    grid.CurrentCell = grid.Rows[0].Cells[0];
-                    grid.BeginEdit(true);
-                    grid.EditingControl.Text = "ann@example.com";
-                    grid.EndEdit();
-                    grid.CurrentCell = grid.Rows[0].Cells[1];
-                    grid.BeginEdit(true);
-                    grid.EditingControl.Text = "secret";
-                    grid.EndEdit();
+                    for (int row = 0; row < accounts.Length; row++)
+                    {
+                        for (int cell = 0; cell < 2; cell++)
+                        {
+                            grid.CurrentCell = grid.Rows[row].Cells[cell];
+                            grid.BeginEdit(true);
+                            grid.EditingControl.Text = accounts[row][cell];
+                            grid.EndEdit();
+                        }
+                    }
                 });
-                Assert.Equal(new[] { "Username,Password", "ann@example.com,secret" }, File.ReadAllLines("data/account.csv"));
+                Assert.Equal("bob@example.com,pass2", File.ReadAllLines("data/account.csv")[2]);
                 Assert.Equal("ann@example.com", ui.Do(() => UC_Linkedin.Instance.LinkedinAccount.Items[0].ToString()));
-                Assert.Equal("ann@example.com", ui.Do(() => UC_Profile.Instance.LinkedinAccount.Items[0].ToString()));
+
+                System.Drawing.Rectangle header = ui.Do(() => grid.GetCellDisplayRectangle(-1, 1, true));
+                System.Drawing.Point point = ui.Do(() => grid.PointToScreen(new System.Drawing.Point(header.X + header.Width / 2, header.Y + header.Height / 2)));
+                Ui.Xdotool("mousemove --sync " + point.X + " " + point.Y + " click 1");
+                Assert.True(ui.Until(() => grid.Rows[1].Selected, 5));
+                Ui.Xdotool("windowfocus --sync " + ui.Do(() => ui.Form.Handle.ToInt64()) + " key Delete");
+                Assert.True(ui.Until(() => grid.Rows.Count == 3, 5));
+                Assert.Equal(kept, File.ReadAllLines("data/account.csv"));
+                foreach (ComboBox box in new[] { UC_Linkedin.Instance.LinkedinAccount, UC_Profile.Instance.LinkedinAccount })
+                {
+                    Assert.Equal(new[] { "ann@example.com", "cy@example.com" }, ui.Do(() => box.Items.Cast<object>().Select(i => i.ToString()).ToArray()));
+                }
+            }
+            using (Ui ui = new Ui("data/account.csv", File.ReadAllText("data/account.csv")))
+            {
+                Assert.Equal(new[] { "ann@example.com", "cy@example.com" }, ui.Do(() => A_Linkedin.Instance._Account.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[0].Value).ToArray()));
+                Assert.Equal(kept, File.ReadAllLines("data/account.csv"));
             }
         }
     }

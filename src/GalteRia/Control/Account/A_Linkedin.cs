@@ -41,7 +41,8 @@ namespace GalteRia.Control.Account
             }
             catch (Exception ex) { }
             _Account.CellValueChanged += (sender, e) => SaveAccount();
-            _Account.UserDeletedRow += (sender, e) => SaveAccount();
+            // Not when the new row leaves for a moment (Mono, on binding) or all rows leave on closing
+            _Account.RowsRemoved += (sender, e) => { if (e.RowIndex < _Account.Rows.Count) SaveAccount(); };
             _instance = this;
         }
 
