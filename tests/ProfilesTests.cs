@@ -87,7 +87,9 @@ namespace Tests
             {
                 System.Drawing.Point info = ui.Do(() => Grid.PointToScreen(Center(Grid.GetCellDisplayRectangle(5, 1, true))));
                 System.Drawing.Point link = ui.Do(() => Grid.PointToScreen(Center(Grid.GetCellDisplayRectangle(9, 1, true))));
-                Ui.Xdotool("mousemove --sync " + link.X + " " + link.Y);
+                System.Drawing.Point outside = ui.Do(() => Grid.PointToScreen(new System.Drawing.Point(-20, -20)));
+                Ui.Xdotool("mousemove --sync " + outside.X + " " + outside.Y);
+                Ui.Xdotool("mousemove --sync " + link.X + " " + link.Y + " sleep 0.3 mousemove_relative --sync 3 1");
                 Assert.True(ui.Until(() => Grid.Cursor == Cursors.Hand, 5));
                 Ui.Xdotool("mousemove --sync " + info.X + " " + info.Y);
                 Assert.True(ui.Until(() => Grid.Cursor == Cursors.Default, 5));

@@ -44,6 +44,8 @@ namespace GalteRia.Control
         public UC_Profile()
         {
             InitializeComponent();
+            // Mono's grid sets the default pointer again on each move within a cell
+            dgv_linkedin.CellMouseMove += (sender, e) => dgv_linkedin_CellMouseEnter(sender, new DataGridViewCellEventArgs(e.ColumnIndex, e.RowIndex));
             _instance = this;
         }
         #region Control
