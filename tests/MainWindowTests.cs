@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 
 using EventBroadcaster.Controls;
@@ -63,6 +64,29 @@ namespace Tests
             {
                 Assert.Equal(new[] { "ann@example.com", "cy@example.com" }, ui.Do(() => A_Linkedin.Instance._Account.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[0].Value).ToArray()));
                 Assert.Equal(kept, File.ReadAllLines("data/account.csv"));
+            }
+        }
+
+        [Fact]
+        public void Close_EndsARunningConnectionsSearchAndInviteRunWithTheirBrowsers()
+        {
+            using (Ui ui = new Ui("data/account.csv", "Username,Password\nann@example.com,pw1\n", "data/linkedin.csv", "First,Last,Email,Phone,Title,Location,Company,Position,Url,Account\n",
+                "data/profile.csv", "Username,Information,Image,Email,Phone,Age,Linkedin\nDan Wu,,none,,,,https://www.linkedin.com/in/dan-wu/\n"))
+            using (Site site = new Site(10, "ann-lee,Ann,Lee,Engineer,Oslo,Acme,Engineer,,,1,,", "dan-wu,Dan,Wu,Tester,Oslo,Delta,Tester,,,2,,"))
+            {
+                ui.Tab("Connections");
+                ui.Do(() => { UC_Linkedin.Instance.LinkedinAccount.SelectedItem = "ann@example.com"; Ui.Field<CheckBox>(UC_Linkedin.Instance, "cb_standrad").Checked = true; });
+                ui.Click(UC_Linkedin.Instance, "btn_Start");
+                ui.Tab("Profiles");
+                Assert.True(ui.Until(() => UC_Profile.Instance.LinkedinResult.RowCount == 1));
+                ui.Do(() => { UC_Profile.Instance.LinkedinAccount.SelectedItem = "ann@example.com"; UC_Profile.Instance.LinkedinResult.Rows[0].Cells[0].Value = true; });
+                ui.Click(UC_Profile.Instance, "btn_Msg_Start");
+                Assert.True(ui.Until(() => File.Exists(site.Invitations) && Ui.Field<DataGridView>(UC_Linkedin.Instance, "dgv_connections").RowCount == 1, 120));
+                ui.Dispose();
+                Assert.True(UC_Linkedin.Instance.SearchThread_Thread.Join(10000));
+                Assert.True(UC_Profile.Instance.msgThread_Thread.Join(10000));
+                Assert.ThrowsAny<System.Exception>(() => UC_Profile.Instance.message.Url);
+                Assert.ThrowsAny<System.Exception>(() => UC_Linkedin.Instance.SearchDriver.Url);
             }
         }
     }

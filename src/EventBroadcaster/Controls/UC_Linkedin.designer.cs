@@ -17,6 +17,7 @@ namespace EventBroadcaster.Controls
             {
                 components.Dispose();
             }
+            Search_Stop();
             base.Dispose(disposing);
         }
 

@@ -470,16 +470,20 @@ namespace GalteRia.Control
 
                 for (int i = 0; i < dgv_linkedin.Rows.Count; i++)
                 {
-                    if (Convert.ToBoolean(dgv_linkedin.Rows[i].Cells[0].Value) == true)
+                    try
                     {
-                        string title = dgv_linkedin.Rows[i].Cells[4].Value.ToString();
-                        string url = dgv_linkedin.Rows[i].Cells[9].Value.ToString();
+                        if (Convert.ToBoolean(dgv_linkedin.Rows[i].Cells[0].Value) == true)
+                        {
+                            string title = dgv_linkedin.Rows[i].Cells[4].Value.ToString();
+                            string url = dgv_linkedin.Rows[i].Cells[9].Value.ToString();
 
-                        message.Navigate().GoToUrl(url);
-                        Thread.Sleep(500);
-                        web.PeopleConnect(message, title, tb_message.Text);
-                        control.FormWait(20, 30);
+                            message.Navigate().GoToUrl(url);
+                            Thread.Sleep(500);
+                            web.PeopleConnect(message, title, tb_message.Text);
+                            control.FormWait(20, 30);
+                        }
                     }
+                    catch (Exception) { }
                 }
             }
             catch (Exception) { }
@@ -520,6 +524,7 @@ namespace GalteRia.Control
                 components.Dispose();
             }
             Search_Stop();
+            Message_Stop();
             base.Dispose(disposing);
         }
 
