@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 
 using EventBroadcaster.Controls;
@@ -42,6 +43,10 @@ namespace Tests
             using (Ui ui = Open(Saved))
             {
                 Pick(ui, "ann@example.com", 2);
+                Assert.Equal(new[] { "Jo Roe", "Max Moe" }, Names(ui));
+                // Two quick changes, as with the arrow keys: the rows of the last account show once.
+                ui.Do(() => { UC_Linkedin.Instance.LinkedinAccount.SelectedItem = "bob@example.com"; UC_Linkedin.Instance.LinkedinAccount.SelectedItem = "ann@example.com"; });
+                Thread.Sleep(3000);
                 Assert.Equal(new[] { "Jo Roe", "Max Moe" }, Names(ui));
             }
         }

@@ -14,6 +14,7 @@ namespace Tests
         const string Accounts = "Username,Password\nann@example.com,pw1\n";
         const string Ann = "ann-lee,Ann,Lee,Software Engineer at Acme,Oslo,Acme,Software Engineer,ann.lee@example.com,+47 555 123 45,1,2004 2008,2008";
         const string Ben = "ben-ray,Ben,Ray,Data Engineer at Beta,Berlin,Beta,Data Engineer,ben.ray@example.com,+49 555 234 56,1,2001 2005,2005";
+        const string Cher = "cher,Cher,,Singer,Rome,Eta,Singer,cher@example.com,+39 555 789 01,1,,1990";
         const string Cara = "cara-diaz,Cara,Diaz,Product Manager at Gamma,Madrid,Gamma,Product Manager,cara.diaz@example.com,+34 555 345 67,1,,2010";
 
         static DataGridView Grid => Ui.Field<DataGridView>(UC_Linkedin.Instance, "dgv_connections");
@@ -42,11 +43,11 @@ namespace Tests
         }
 
         [Fact]
-        public void J8_StandardSearchAddsNewConnectionsUpToTheLimitAndSkipsOnesInTheGrid()
+        public void J8_StandardSearchAddsNewConnectionsUpToTheLimitAndSkipsOnesInTheGridOrWithOneName()
         {
             string saved = Header + "\nAnn,Lee,,,,,,,https://www.linkedin.com/in/ann-lee/,ann@example.com\n";
             using (Ui ui = new Ui("data/account.csv", Accounts, "data/linkedin.csv", saved))
-            using (new Site(10, Ann, Ben, Cara))
+            using (new Site(10, Ann, Cher, Ben, Cara))
             {
                 Run(ui, true, "1");
                 string ben = "Ben,Ray,ben.ray@example.com,+49 555 234 56,Data Engineer at Beta,Berlin,Beta,Data Engineer,https://www.linkedin.com/in/ben-ray/,ann@example.com";

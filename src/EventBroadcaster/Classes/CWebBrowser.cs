@@ -284,6 +284,7 @@ namespace EventBroadcaster.Classes
             }
             catch (Exception ex)
             {
+                new CFormControl().FormText("");
             }
         }
 
@@ -955,8 +956,9 @@ namespace EventBroadcaster.Classes
         {
             //Display operating system caption
             Console.WriteLine("Displaying operating system info....\n");
-            ManagementObjectSearcher mos = new ManagementObjectSearcher("select * from Win32_OperatingSystem");
-            foreach (ManagementObject managementObject in mos.Get())
+            using (ManagementObjectSearcher mos = new ManagementObjectSearcher("select * from Win32_OperatingSystem"))
+            using (ManagementObjectCollection collection = mos.Get())
+            foreach (ManagementObject managementObject in collection)
             {
 
                 if (managementObject["Caption"] != null)
