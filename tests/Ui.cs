@@ -36,7 +36,7 @@ namespace Tests
             ManualResetEvent shown = new ManualResetEvent(false);
             thread = new Thread(() =>
             {
-                // at the screen's corner: Mono moves each new window of a process further down and right
+                // At the screen's corner: Mono moves each new window of a process further down and right
                 Form = new FormMain { StartPosition = FormStartPosition.Manual };
                 Form.Shown += (s, e) => shown.Set();
                 Application.Run(Form);
