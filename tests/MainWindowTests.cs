@@ -84,7 +84,7 @@ namespace Tests
                 ui.Dispose();
                 Assert.True(UC_Linkedin.Instance.SearchThread_Thread.Join(10000));
                 Assert.True(UC_Profile.Instance.msgThread_Thread.Join(10000));
-                Assert.ThrowsAny<System.Exception>(() => UC_Profile.Instance.message.Url);
+                Assert.ThrowsAny<System.Exception>(() => UC_Profile.Instance.MessageDriver.Url);
                 Assert.ThrowsAny<System.Exception>(() => UC_Linkedin.Instance.SearchDriver.Url);
             }
         }

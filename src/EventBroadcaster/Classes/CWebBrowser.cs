@@ -1150,7 +1150,7 @@ namespace EventBroadcaster.Classes
 
 
 
-        public string[] GetConnections1(IWebDriver driver, string url, string username)
+        public string[] GetLinkedinUser(IWebDriver driver, string url, string username)
         {
             CFormControl form = new CFormControl();
             form.FormText("Getting profile");

@@ -33,7 +33,7 @@ namespace GalteRia.Control
 
         public System.Threading.ThreadStart msgThread;
         public System.Threading.Thread msgThread_Thread;
-        public IWebDriver message;
+        public IWebDriver MessageDriver;
 
         public System.Threading.ThreadStart groupThread;
         public System.Threading.Thread groupThread_Thread;
@@ -83,7 +83,7 @@ namespace GalteRia.Control
         }
         #endregion
         // Load
-        private void CYoutube_Load(object sender, EventArgs e)
+        private void UC_Profile_Load(object sender, EventArgs e)
         {
             try
             {
@@ -99,12 +99,12 @@ namespace GalteRia.Control
             });
             thread.Start();
         }
-        private void c_gmail_SelectedIndexChanged(object sender, EventArgs e)
+        private void c_linkedin_SelectedIndexChanged(object sender, EventArgs e)
         {
             sLinkedinUsername = c_linkedin.Text;
             sLinkedinPassword = new CAccount().GetPassword(sLinkedinUsername, A_Linkedin.Instance._Account);
         }
-        private void cb_youtube_CheckedChanged(object sender, EventArgs e)
+        private void cb_linkedin_CheckedChanged(object sender, EventArgs e)
         {
             new CFormControl().CheckAll(dgv_linkedin, cb_linkedin);
         }
@@ -266,10 +266,10 @@ namespace GalteRia.Control
         {
             if (CheckLinkedin(cLinkedin))
             {
-                CWebBrowser getuser = new CWebBrowser();
+                CWebBrowser web = new CWebBrowser();
                 try
                 {
-                    string[] user = getuser.GetConnections1(driver, cLinkedin.Linkedin, cLinkedin.Username);
+                    string[] user = web.GetLinkedinUser(driver, cLinkedin.Linkedin, cLinkedin.Username);
                     cLinkedin.Image = user[0];
                     cLinkedin.Email = user[1];
                     cLinkedin.Linkedin = user[2];
@@ -447,7 +447,7 @@ namespace GalteRia.Control
             btn_Msg_Stop.Visible = false;
             try
             {
-                message.Quit();
+                MessageDriver.Quit();
             }
             catch (Exception) { }
             try
@@ -464,8 +464,8 @@ namespace GalteRia.Control
             {
                 CWebBrowser web = new CWebBrowser();
                 CFormControl control = new CFormControl();
-                message = web.GoogleChrome();
-                web.LinkedinLogin(message, sLinkedinUsername, sLinkedinPassword);
+                MessageDriver = web.GoogleChrome();
+                web.LinkedinLogin(MessageDriver, sLinkedinUsername, sLinkedinPassword);
                 Thread.Sleep(1000);
 
                 for (int i = 0; i < dgv_linkedin.Rows.Count; i++)
@@ -474,12 +474,12 @@ namespace GalteRia.Control
                     {
                         if (Convert.ToBoolean(dgv_linkedin.Rows[i].Cells[0].Value) == true)
                         {
-                            string title = dgv_linkedin.Rows[i].Cells[4].Value.ToString();
+                            string name = dgv_linkedin.Rows[i].Cells[4].Value.ToString();
                             string url = dgv_linkedin.Rows[i].Cells[9].Value.ToString();
 
-                            message.Navigate().GoToUrl(url);
+                            MessageDriver.Navigate().GoToUrl(url);
                             Thread.Sleep(500);
-                            web.PeopleConnect(message, title, tb_message.Text);
+                            web.PeopleConnect(MessageDriver, name, tb_message.Text);
                             control.FormWait(20, 30);
                         }
                     }
@@ -560,7 +560,7 @@ namespace GalteRia.Control
             this.Image = new System.Windows.Forms.DataGridViewImageColumn();
             this.ImagePath = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.UserName = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.Url = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Information = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Column6 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Email = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Column4 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -601,7 +601,7 @@ namespace GalteRia.Control
             this.c_linkedin.Name = "c_linkedin";
             this.c_linkedin.Size = new System.Drawing.Size(187, 24);
             this.c_linkedin.TabIndex = 401;
-            this.c_linkedin.SelectedIndexChanged += new System.EventHandler(this.c_gmail_SelectedIndexChanged);
+            this.c_linkedin.SelectedIndexChanged += new System.EventHandler(this.c_linkedin_SelectedIndexChanged);
             // 
             // btn_Stop
             // 
@@ -688,7 +688,7 @@ namespace GalteRia.Control
             this.cb_linkedin.Size = new System.Drawing.Size(15, 14);
             this.cb_linkedin.TabIndex = 375;
             this.cb_linkedin.UseVisualStyleBackColor = true;
-            this.cb_linkedin.CheckedChanged += new System.EventHandler(this.cb_youtube_CheckedChanged);
+            this.cb_linkedin.CheckedChanged += new System.EventHandler(this.cb_linkedin_CheckedChanged);
             // 
             // dgv_linkedin
             // 
@@ -712,7 +712,7 @@ namespace GalteRia.Control
             this.Image,
             this.ImagePath,
             this.UserName,
-            this.Url,
+            this.Information,
             this.Column6,
             this.Email,
             this.Column4,
@@ -880,11 +880,11 @@ namespace GalteRia.Control
             this.UserName.Name = "UserName";
             this.UserName.Width = 120;
             // 
-            // Url
+            // Information
             // 
-            this.Url.HeaderText = "Information";
-            this.Url.Name = "Url";
-            this.Url.Width = 200;
+            this.Information.HeaderText = "Information";
+            this.Information.Name = "Information";
+            this.Information.Width = 200;
             // 
             // Column6
             // 
@@ -933,7 +933,7 @@ namespace GalteRia.Control
             this.Controls.Add(this.groupBox4);
             this.Name = "UC_Profile";
             this.Size = new System.Drawing.Size(1037, 633);
-            this.Load += new System.EventHandler(this.CYoutube_Load);
+            this.Load += new System.EventHandler(this.UC_Profile_Load);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox5)).EndInit();
             this.groupBox4.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.btn_Stop)).EndInit();
@@ -972,7 +972,7 @@ namespace GalteRia.Control
         private System.Windows.Forms.DataGridViewImageColumn Image;
         private System.Windows.Forms.DataGridViewTextBoxColumn ImagePath;
         private System.Windows.Forms.DataGridViewTextBoxColumn UserName;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Url;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Information;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column6;
         private System.Windows.Forms.DataGridViewTextBoxColumn Email;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column4;
