@@ -84,8 +84,7 @@ namespace EventBroadcaster.Classes
             {
                 System.Console.WriteLine(ex.ToString());
             }
-            CFormControl form2 = new CFormControl();
-            form2.FormText("");
+            new CFormControl().FormText("");
         }
 
         public void FacebookLogin(IWebDriver driver, string user, string pass)
@@ -106,8 +105,7 @@ namespace EventBroadcaster.Classes
 
             }
             System.Threading.Thread.Sleep(500);
-            CFormControl form2 = new CFormControl();
-            form2.FormText("");
+            new CFormControl().FormText("");
         }
 
         public void FacebookInviteFromEmail(IWebDriver driver, string group, string email)
@@ -278,8 +276,7 @@ namespace EventBroadcaster.Classes
                 form.FormText("");
                 if (driver.Url != "https://twitter.com/")
                 {
-                    CFormControl form1 = new CFormControl();
-                    form1.FormWait(180, 240);
+                    form.FormWait(180, 240);
                 }
             }
             catch (Exception ex)
@@ -678,9 +675,8 @@ namespace EventBroadcaster.Classes
                         }
                     }
                 }
-                CWebBrowser web = new CWebBrowser();
 
-                web.ButtonClick(driver, "//button[@data-control-name='filter_pill_apply']", "Apply");
+                ButtonClick(driver, "//button[@data-control-name='filter_pill_apply']", "Apply");
                 System.Threading.Thread.Sleep(2000);
             }
             catch (Exception ex)
@@ -690,13 +686,12 @@ namespace EventBroadcaster.Classes
         public string FindEmail(IWebDriver driver)
         {
             System.Threading.Thread.Sleep(1000);
-            CFormControl form1 = new CFormControl();
-            form1.FormText("Finding Email");
+            CFormControl form = new CFormControl();
+            form.FormText("Finding Email");
             PageUp(driver);
             try
             {
                 string input = driver.FindElement(By.XPath("//div[@class='core-rail']")).Text;
-                CFormControl form = new CFormControl();
                 string email = form.SearchEmail(input);
                 if (email != "")
                 {
@@ -717,7 +712,6 @@ namespace EventBroadcaster.Classes
                     string input = driver.FindElement(By.Id("artdeco-modal-outlet")).Text;
                     System.Threading.Thread.Sleep(500);
 
-                    CFormControl form = new CFormControl();
                     string email = form.SearchEmail(input);
                     string phone = form.SearchPhone(input);
 
@@ -761,7 +755,6 @@ namespace EventBroadcaster.Classes
                         string input = driver.FindElement(By.XPath("//div[@class='pv-profile-section__section-info section-info']")).Text;
                         System.Threading.Thread.Sleep(500);
 
-                        CFormControl form = new CFormControl();
                         string email = form.SearchEmail(input);
                         string phone = form.SearchPhone(input);
 

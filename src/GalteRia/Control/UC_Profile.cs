@@ -322,7 +322,7 @@ namespace GalteRia.Control
         {
 
             CFormControl control = new CFormControl();
-            System.Drawing.Image img = new CFormControl().ChangeImageSize(cLinkedin.Image, 50, 50);
+            System.Drawing.Image img = control.ChangeImageSize(cLinkedin.Image, 50, 50);
             System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false;
             Invoke(new MethodInvoker(delegate ()
             {
