@@ -389,23 +389,23 @@ namespace EventBroadcaster.Classes
 
         }
 
-        public void Scrolldown(IWebDriver driver, IWebElement element, int hight)
+        public void Scrolldown(IWebDriver driver, IWebElement element, int height)
         {
             try
             {
                 IJavaScriptExecutor js = driver as IJavaScriptExecutor;
-                js.ExecuteScript("arguments[0].scrollTop = arguments[1];", element, hight);
+                js.ExecuteScript("arguments[0].scrollTop = arguments[1];", element, height);
                 System.Threading.Thread.Sleep(1000);
             }
             catch (Exception ex) { }
         }
 
-        public void Scrolldown(IWebDriver driver, int hight)
+        public void Scrolldown(IWebDriver driver, int height)
         {
             try
             {
                 IJavaScriptExecutor js = driver as IJavaScriptExecutor;
-                js.ExecuteScript("window.scrollTo(0, " + hight.ToString() + ");");
+                js.ExecuteScript("window.scrollTo(0, " + height.ToString() + ");");
 
                 System.Threading.Thread.Sleep(2000);
             }
@@ -472,69 +472,69 @@ namespace EventBroadcaster.Classes
         public string GetProfileOfUser(IWebDriver driver)
         {
             System.Threading.Thread.Sleep(1000);
-            string connectionslist = "";
+            string profile = "";
             try
             {
-                connectionslist = driver.FindElement(By.XPath("//h1[@class='pv-top-card-section__name inline t-24 t-black t-normal']")).Text;
+                profile = driver.FindElement(By.XPath("//h1[@class='pv-top-card-section__name inline t-24 t-black t-normal']")).Text;
             }
             catch (Exception ex)
             {
             }
             try
             {
-                connectionslist = driver.FindElement(By.XPath("//h1[@class='pv-top-card-section__name inline Sans-26px-black-85%']")).Text;
+                profile = driver.FindElement(By.XPath("//h1[@class='pv-top-card-section__name inline Sans-26px-black-85%']")).Text;
             }
             catch (Exception ex)
             {
             }
             try
             {
-                connectionslist = connectionslist + "  " + driver.FindElement(By.XPath("//span[@class='dist-value']")).Text + System.Environment.NewLine;
+                profile = profile + "  " + driver.FindElement(By.XPath("//span[@class='dist-value']")).Text + System.Environment.NewLine;
             }
             catch (Exception ex)
             {
             }
             try
             {
-                connectionslist = connectionslist + driver.FindElement(By.XPath("//h2[@class='pv-top-card-section__headline mt1 t-18 t-black t-normal']")).Text + System.Environment.NewLine;
+                profile = profile + driver.FindElement(By.XPath("//h2[@class='pv-top-card-section__headline mt1 t-18 t-black t-normal']")).Text + System.Environment.NewLine;
             }
             catch (Exception ex)
             {
             }
             try
             {
-                connectionslist = connectionslist + driver.FindElement(By.XPath("//h3[@class='pv-top-card-section__location t-16 t-black--light t-normal mt1 inline-block']")).Text + System.Environment.NewLine;
+                profile = profile + driver.FindElement(By.XPath("//h3[@class='pv-top-card-section__location t-16 t-black--light t-normal mt1 inline-block']")).Text + System.Environment.NewLine;
             }
             catch (Exception ex)
             {
             }
             try
             {
-                connectionslist = connectionslist + driver.FindElement(By.XPath("//button[@data-control-name='education_see_more']")).Text + System.Environment.NewLine;
+                profile = profile + driver.FindElement(By.XPath("//button[@data-control-name='education_see_more']")).Text + System.Environment.NewLine;
             }
             catch (Exception ex)
             {
             }
             try
             {
-                connectionslist = connectionslist + driver.FindElement(By.XPath("//span[@class='pv-top-card-v2-section__entity-name pv-top-card-v2-section__connections ml2 t-14 t-black t-bold']")).Text;
+                profile = profile + driver.FindElement(By.XPath("//span[@class='pv-top-card-v2-section__entity-name pv-top-card-v2-section__connections ml2 t-14 t-black t-bold']")).Text;
             }
             catch (Exception ex)
             {
             }
             try
             {
-                connectionslist = connectionslist + driver.FindElement(By.XPath("//span[@class='pv-top-card-v2-section__entity-name pv-top-card-v2-section__connections ml2 t-14 t-black t-normal']")).Text;
+                profile = profile + driver.FindElement(By.XPath("//span[@class='pv-top-card-v2-section__entity-name pv-top-card-v2-section__connections ml2 t-14 t-black t-normal']")).Text;
             }
             catch (Exception ex)
             {
             }
             try
             {
-                connectionslist = driver.FindElement(By.XPath("//div[@class='display-flex mt2']")).Text;
+                profile = driver.FindElement(By.XPath("//div[@class='display-flex mt2']")).Text;
                 try
                 {
-                    connectionslist = connectionslist.Replace("See contact info", "");
+                    profile = profile.Replace("See contact info", "");
                 }
                 catch (Exception ex)
                 {
@@ -563,7 +563,7 @@ namespace EventBroadcaster.Classes
                     int min = lst[1];
                     int number = DateTime.Now.Year - min + 22;
                     old = "old:" + number.ToString();
-                    return connectionslist + System.Environment.NewLine + old;
+                    return profile + System.Environment.NewLine + old;
                 }
             }
             catch (Exception ex)
@@ -599,7 +599,7 @@ namespace EventBroadcaster.Classes
             }
 
 
-            return connectionslist + System.Environment.NewLine + old;
+            return profile + System.Environment.NewLine + old;
         }
 
         public string GetImageOfUser(IWebDriver driver)
@@ -928,13 +928,13 @@ namespace EventBroadcaster.Classes
                 }
                 else
                 {
-                    Thread staathread = new Thread(delegate ()
+                    Thread staThread = new Thread(delegate ()
                     {
                         Clipboard.SetText(text);
                     });
-                    staathread.SetApartmentState(ApartmentState.STA);
-                    staathread.Start();
-                    staathread.Join();
+                    staThread.SetApartmentState(ApartmentState.STA);
+                    staThread.Start();
+                    staThread.Join();
                     element.SendKeys(OpenQA.Selenium.Keys.Control + "v");                    
                     System.Threading.Thread.Sleep(3000);
                     element.SendKeys(Keys.Enter);
