@@ -38,7 +38,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J3_PickingAnAccountShowsThatAccountsRowsOnly()
+        public void PickingAnAccountShowsThatAccountsRowsOnly()
         {
             using (Ui ui = Open(Saved))
             {
@@ -52,7 +52,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J4_TheBoxOverTheGridTicksAndUnticksEveryRow()
+        public void TheBoxOverTheGridTicksAndUnticksEveryRow()
         {
             using (Ui ui = Open(Saved))
             {
@@ -77,7 +77,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J5_OpenAddsNewRowsForThePickedAccountAndSkipsNamesAlreadyShown()
+        public void OpenAddsNewRowsForThePickedAccountAndSkipsNamesAlreadyShown()
         {
             using (Ui ui = Open(Saved))
             {
@@ -108,7 +108,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J6_SaveExportsTheTickedRowsWithOrWithoutAnEmail()
+        public void SaveExportsTheTickedRowsWithOrWithoutAnEmail()
         {
             using (Ui ui = Open(Saved))
             {
@@ -126,7 +126,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J7_DeleteRemovesTheTickedRowsFromGridAndFileAndKeepsOtherAccounts()
+        public void DeleteRemovesTheTickedRowsFromGridAndFileAndKeepsOtherAccounts()
         {
             using (Ui ui = Open(Saved))
             {

@@ -12,7 +12,7 @@ namespace Tests
     public class MainWindowTests
     {
         [Fact]
-        public void J1_MainWindowHoldsTheThreeScreensUnderTheProjectName()
+        public void MainWindowHoldsTheThreeScreensUnderTheProjectName()
         {
             using (Ui ui = new Ui())
             {
@@ -23,7 +23,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J2_AccountsTypedIntoTheGridOrRemovedWithTheDeleteKeyAreSavedAndFillBothAccountBoxes()
+        public void AccountsTypedIntoTheGridOrRemovedWithTheDeleteKeyAreSavedAndFillBothAccountBoxes()
         {
             string[] kept = { "Username,Password", "ann@example.com,secret", "cy@example.com,pass3" };
             using (Ui ui = new Ui())

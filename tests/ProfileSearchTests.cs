@@ -45,7 +45,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J11_SearchAddsSecondAndThirdDegreePeopleNotListedYetPageAfterPage()
+        public void SearchAddsSecondAndThirdDegreePeopleNotListedYetPageAfterPage()
         {
             using (Ui ui = Open(Listed + "\n"))
             using (new Site(1, Ann, Dan, Eva, Finn))
@@ -70,7 +70,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J14_InviteSendsANoteToEachTickedProfileOnly()
+        public void InviteSendsANoteToEachTickedProfileOnly()
         {
             string profiles = "Dan Wu,,none,,,,https://www.linkedin.com/in/dan-wu/\n" + Listed + "\nFinn Berg,,none,,,,https://www.linkedin.com/in/finn-berg/\n";
             using (Ui ui = Open(profiles))

@@ -36,7 +36,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J10_OpeningListsAccountsAndSavedProfilesAndPickingSelectsTheSignIn()
+        public void OpeningListsAccountsAndSavedProfilesAndPickingSelectsTheSignIn()
         {
             using (Ui ui = Open())
             {
@@ -48,7 +48,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J12_TheBoxTicksEveryRowAndDeleteRemovesTheTickedOnesFromGridAndFile()
+        public void TheBoxTicksEveryRowAndDeleteRemovesTheTickedOnesFromGridAndFile()
         {
             using (Ui ui = Open())
             {
@@ -65,7 +65,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J13_SaveExportsTheTickedRows()
+        public void SaveExportsTheTickedRows()
         {
             using (Ui ui = Open())
             {
@@ -81,7 +81,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J15_ThePointerIsAHandOverTheLinkedinColumnOnly()
+        public void ThePointerIsAHandOverTheLinkedinColumnOnly()
         {
             using (Ui ui = Open())
             {

@@ -43,7 +43,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J8_StandardSearchAddsNewConnectionsUpToTheLimitAndSkipsOnesInTheGridOrWithOneName()
+        public void StandardSearchAddsNewConnectionsUpToTheLimitAndSkipsOnesInTheGridOrWithOneName()
         {
             string saved = Header + "\nAnn,Lee,,,,,,,https://www.linkedin.com/in/ann-lee/,ann@example.com\n";
             using (Ui ui = new Ui("data/account.csv", Accounts, "data/linkedin.csv", saved))
@@ -57,7 +57,7 @@ namespace Tests
         }
     
         [Fact]
-        public void J9_SearchFillsInRowsMissingAnUrlOrEmailInGridAndFile()
+        public void SearchFillsInRowsMissingAnUrlOrEmailInGridAndFile()
         {
             string saved = Header + "\nAnn,Lee,,,,,,,,ann@example.com\nBen,Ray,ben@old.com,,Old,Bonn,,,https://www.linkedin.com/in/ben-ray/,ann@example.com\n";
             using (Ui ui = new Ui("data/account.csv", Accounts, "data/linkedin.csv", saved))
